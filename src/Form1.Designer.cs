@@ -1118,9 +1118,9 @@ namespace NorveVio
 
         static int dataGridViewSorted = 0;
         static int columnLastSorted = 10;
-        static System.Drawing.Text.PrivateFontCollection normalFont = new System.Drawing.Text.PrivateFontCollection();
-        static System.Drawing.Text.PrivateFontCollection semiboldFont = new System.Drawing.Text.PrivateFontCollection();
-        static System.Drawing.Text.PrivateFontCollection boldFont = new System.Drawing.Text.PrivateFontCollection();
+        static FontFileCollection normalFont = new FontFileCollection();
+        static FontFileCollection semiboldFont = new FontFileCollection();
+        static FontFileCollection boldFont = new FontFileCollection();
         static System.Collections.Generic.List<System.Windows.Forms.Panel> selectedCells = new System.Collections.Generic.List<System.Windows.Forms.Panel>();
         static string[] rowsNames = { "", "A", "B", "C", "D", "E", "F", "G", "H" };
         static bool tableShort = false;

@@ -1683,7 +1683,7 @@ namespace NorveVio
                     // Only rows with exactly this result text are passed on. Column 4 (Ctc-Ctпко)
                     // must parse with the invariant culture or the row is skipped. Each entry is
                     // [sample, dilution, Ctc-Ctпко] as displayed.
-                    if (row.Cells[5].Value.Equals("Необходимо развести ДНК в ОКО, принимая, что двукратное разведение увеличивает Ct на 1 цикл, и повторить анализ."))
+                    if (row.Cells[5].Value.Equals("Необходимо развести ДНК в ОКО, принимая, что двукратное разведение увеличивает Cq на 1 цикл, и повторить анализ."))
                     {
                         float ctInt;
                         if (float.TryParse(row.Cells[4].Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture.NumberFormat, out ctInt))

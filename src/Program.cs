@@ -41,6 +41,9 @@ namespace NorveVio
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // PDFsharp asks this resolver only for a font the platform lacks (no fonts are found on
+            // Linux); it must be set before the first XFont.
+            PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
 
             // Unset StringCollection settings load as null. An empty collection is saved so they
             // are not null after start-up.
@@ -978,7 +981,7 @@ namespace NorveVio
                             }
                         }
                         else
-                            HEXresult = "Нет результата;Ctq или CqПКО не определено";
+                            HEXresult = "Нет результата;Cq или CqПКО не определено";
                     }
 
                     // Agreeing or single replicates give one "verdict;hint". Differing ones give

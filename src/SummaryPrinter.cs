@@ -19,10 +19,10 @@ namespace NorveVio
             PdfPage page = document.AddPage();
             page.Orientation = PdfSharp.PageOrientation.Landscape;
             XGraphics graph = XGraphics.FromPdfPage(page);
-            XFont headerFont = new XFont("Times New Roman", 10, XFontStyle.Bold);
-            XFont tableFont = new XFont("Times New Roman", 8, XFontStyle.Regular);
-            XFont boldTableFont = new XFont("Times New Roman", 8, XFontStyle.Bold);
-            XFont validityFont = new XFont("Times New Roman", 10, XFontStyle.Regular);
+            XFont headerFont = new XFont("Times New Roman", 10, XFontStyleEx.Bold);
+            XFont tableFont = new XFont("Times New Roman", 8, XFontStyleEx.Regular);
+            XFont boldTableFont = new XFont("Times New Roman", 8, XFontStyleEx.Bold);
+            XFont validityFont = new XFont("Times New Roman", 10, XFontStyleEx.Regular);
 
             graph.DrawString("Дата обсчета результатов исследования: " + DateTime.Now.ToString("d.MM.yyyy"), headerFont, XBrushes.Black,
             new XRect(31, 30, page.Width / 2, (int)(boldTableFont.Height * 1.5)), XStringFormats.CenterLeft);

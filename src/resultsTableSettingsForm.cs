@@ -37,8 +37,8 @@ namespace NorveVio
         /// Static, so both collections are shared by every instance of the form for the life of the
         /// process, and each opening of the form adds its font file to them again.
         /// </summary>
-        private static System.Drawing.Text.PrivateFontCollection normalFont = new System.Drawing.Text.PrivateFontCollection();
-        private static System.Drawing.Text.PrivateFontCollection semiboldFont = new System.Drawing.Text.PrivateFontCollection();
+        private static FontFileCollection normalFont = new FontFileCollection();
+        private static FontFileCollection semiboldFont = new FontFileCollection();
 
         # region Создание объекта формы настройки таблицы
 
