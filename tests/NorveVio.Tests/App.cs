@@ -27,6 +27,8 @@ namespace NorveVio.Tests
             settings.resultsTableSettingsPIK3CA = Collection("true false false false true false true false true false true false true false false false false true " +
                 "false true false true false true false true false false false false true false true false true false true false true false false false " +
                 "false true false true false true false true false true false");
+            if (PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver == null)
+                PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
             string bin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
             foreach (string folder in new[] { "SavedPlateLayoutsControl", "SavedPlateLayoutsAllele", "SavedResultsControl", "SavedResultsAllele" })

@@ -54,7 +54,7 @@ namespace NorveVio.Tests
         [Fact]
         public void FileThatCannotBeReadIsReportedAndGivesNoWells()
         {
-            string path = App.Csv("no-cq.csv", ",A01,FAM,,Pos,ПКО,,25.00");
+            string path = Path.GetTempFileName() + ".csv";
             File.WriteAllLines(path, new[] { "Well,Fluor,Sample", "A01,FAM,ПКО" });
             Dictionary<string, Well> wells = null;
             Assert.Single(App.WithDialogs(() => wells = new CSVReader().readFile(path)));
