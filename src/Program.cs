@@ -370,11 +370,11 @@ namespace NorveVio
                     if ((avgCqPKO == 0) | (avgCqPKO > QCK.fam))
                     {
                         conclusionString += "не прошел по FAM;";
+                        isValid = false;
                     }
                     else
                     {
                         conclusionString += "прошел по FAM;";
-                        isValid = true;
                     }
                     // Controls are removed so the sample loop below sees only patient samples.
                     analysisDataK.Remove("ПКО");
@@ -515,7 +515,8 @@ namespace NorveVio
                                 // Exactly one replicate has FAM 0 here, so the sum equals the
                                 // other replicate's Cq. For example, 0 and 27.3 give 27.3.
                                 sampleCqAvg = analysisDataK[key][0].fam + analysisDataK[key][1].fam;
-                                row.Add(String.Format("{0:0.0}", analysisDataK[key][1].fam) + ";-");
+                                row.Add(String.Format("{0:0.0}", analysisDataK[key][1].fam));
+                                row.Add("-");
                             }
                             else
                             {

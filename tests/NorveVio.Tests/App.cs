@@ -66,6 +66,17 @@ namespace NorveVio.Tests
         }
 
         /// <summary>
+        /// Control-tab limits of 30 cycles, a ПКО at pkoFam and a clean ОКО, both passing.
+        /// </summary>
+        public static void PassingControls(float pkoFam)
+        {
+            Program.QCK.fam = 30;
+            Program.QCK.rox = 30;
+            Well("A01", "ПКО", "", pkoFam, 0, 22);
+            Well("A02", "ОКО", "", 0, 0, 22);
+        }
+
+        /// <summary>
         /// An instrument export with one line per well and dye, as the README shows it.
         /// </summary>
         public static string Csv(string name, params string[] records)

@@ -143,6 +143,9 @@ namespace NorveVio.Tests
                 App.Well("B05", "S5", "1", 29.1f, 0, 0);
                 App.Well("C01", "P1", "1/2", 27.5f, 0, 22);
                 App.Well("C02", "P1", "1/4", 23.8f, 0, 22);
+                App.Well("D01", "P2", "1/2", 0, 0, 22);
+                App.Well("D02", "P2", "1/2", 27.5f, 0, 22);
+                App.Well("D03", "P2", "1/4", 26.0f, 0, 22);
                 Program.processPlates();
                 Assert.Equal("Данные пригодны. Контроли пройдены.", Label(form));
                 Dictionary<string, List<string>> rows = Rows(form).ToDictionary(r => r[0] + ";" + r[1]);
@@ -155,11 +158,20 @@ namespace NorveVio.Tests
                 Assert.StartsWith("В образце ДНК присутствуют ингибиторы", rows["S5;1"][5]);
                 Assert.StartsWith("Концентрация ДНК достаточна", rows["P1;1/2"][5]);
                 Assert.StartsWith("Концентрация ДНК оптимальна", rows["P1;1/4"][5]);
+                Assert.Equal("2.5", rows["P2;1/2"][4]);
+                Assert.StartsWith("Концентрация ДНК оптимальна", rows["P2;1/4"][5]);
 
                 App.Well("A03", "ОКО", "", 31.0f, 0, 22);
                 Program.processPlates();
                 Assert.Equal("Контроли не пройдены!", Label(form));
                 Assert.Equal("Прошел по ROX и не прошел по FAM", Rows(form)[1][5]);
+
+                App.Well("A01", "ПКО", "", 30.5f, 0, 22);
+                App.Well("A02", "ПКО", "", 30.5f, 0, 22);
+                App.Well("A03", "ОКО", "", 0, 0, 22);
+                Program.processPlates();
+                Assert.Equal("Прошел по ROX и не прошел по FAM", Rows(form)[0][5]);
+                Assert.Equal("Контроли не пройдены!", Label(form));
             }
         }
 
@@ -211,10 +223,7 @@ namespace NorveVio.Tests
         {
             using (Form1 form = App.Start())
             {
-                Program.QCK.fam = 30;
-                Program.QCK.rox = 30;
-                App.Well("A01", "ПКО", "", 25, 0, 22);
-                App.Well("A02", "ОКО", "", 0, 0, 22);
+                App.PassingControls(25);
                 App.Well("B01", "P1", "1/5", 20.0f, 0, 22);
                 App.Well("B02", "P2", "1/2", 26.0f, 0, 22);
                 Program.processPlates();
@@ -234,10 +243,7 @@ namespace NorveVio.Tests
         {
             using (Form1 form = App.Start())
             {
-                Program.QCK.fam = 40;
-                Program.QCK.rox = 30;
-                App.Well("A01", "ПКО", "", 20, 0, 22);
-                App.Well("A02", "ОКО", "", 0, 0, 22);
+                App.PassingControls(20);
                 App.Well("B01", "P1", "1", 30.2f, 0, 22);
                 App.Well("B02", "P2", "1", 29.5f, 0, 22);
                 App.Well("B03", "P3", "1", 21.0f, 0, 22);

@@ -13,10 +13,7 @@ namespace NorveVio.Tests
     {
         static void ProcessControlPlate()
         {
-            Program.QCK.fam = 30;
-            Program.QCK.rox = 30;
-            App.Well("A01", "ПКО", "", 25, 0, 22);
-            App.Well("A02", "ОКО", "", 0, 0, 22);
+            App.PassingControls(25);
             App.Well("B01", "P1", "1/5", 26.0f, 0, 22);
             Program.platePath = "plate.csv";
             Program.processPlates();
