@@ -13,17 +13,24 @@ namespace NorveVio
     class FontFileCollection
     {
         private PrivateFontCollection fonts = new PrivateFontCollection();
+        private FontFamily[] families;
 
         public void AddFontFile(string filename)
         {
             fonts.AddFontFile(filename);
+            families = null;
         }
 
+        /// <summary>
+        /// Worked out once per added file, since list boxes ask for it on every item they draw.
+        /// </summary>
         public FontFamily[] Families
         {
             get
             {
-                return fonts.Families.Select(family =>
+                if (families != null)
+                    return families;
+                return families = fonts.Families.Select(family =>
                 {
                     try
                     {
