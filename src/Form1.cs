@@ -113,16 +113,18 @@ namespace NorveVio
                                   e.ForeColor,
                                   Color.FromArgb(184, 222, 255));//Choose the color
                 e.DrawBackground();
-                e.Graphics.DrawString(
-                    lb.Items[e.Index].ToString(),
-                    new Font(boldFont.Families[0], 12, FontStyle.Bold), Brushes.Black, e.Bounds);
+                using (Font itemFont = new Font(boldFont.Families[0], 12, FontStyle.Bold))
+                    e.Graphics.DrawString(
+                        lb.Items[e.Index].ToString(),
+                        itemFont, Brushes.Black, e.Bounds);
             }
             else
             {
                 e.DrawBackground();
-                e.Graphics.DrawString(
-                   lb.Items[e.Index].ToString(),
-                   new Font(normalFont.Families[0], 12), Brushes.Black, e.Bounds);
+                using (Font itemFont = new Font(normalFont.Families[0], 12))
+                    e.Graphics.DrawString(
+                       lb.Items[e.Index].ToString(),
+                       itemFont, Brushes.Black, e.Bounds);
             }
 
             e.DrawFocusRectangle();//Focus Rectangle
@@ -362,6 +364,8 @@ namespace NorveVio
             if (addSourceForm.ShowDialog() == DialogResult.OK)
             {
                 var newSourceName = addSourceForm.sourceNameTB.Text;
+                // As in addAnotherSource, empty names and names already in the list are ignored.
+                if (newSourceName == "" || sourcesListBox.Items.Contains(newSourceName)) return;
                 sourcesListBox.Items[sourcesListBox.SelectedIndex] = newSourceName;
 
 

@@ -513,9 +513,10 @@ namespace NorveVio
                             if ((analysisDataK[key][0].fam == 0) ^ (analysisDataK[key][1].fam == 0))
                             {
                                 // Exactly one replicate has FAM 0 here, so the sum equals the
-                                // other replicate's Cq. For example, 0 and 27.3 give 27.3.
+                                // other replicate's Cq. For example, 0 and 27.3 give 27.3. Both
+                                // replicates are shown, as for the ПКО: "0.0 | 27.3".
                                 sampleCqAvg = analysisDataK[key][0].fam + analysisDataK[key][1].fam;
-                                row.Add(String.Format("{0:0.0}", analysisDataK[key][1].fam));
+                                row.Add(String.Format("{0:0.0}", analysisDataK[key][0].fam) + " | " + String.Format("{0:0.0}", analysisDataK[key][1].fam));
                                 row.Add("-");
                             }
                             else
@@ -650,7 +651,7 @@ namespace NorveVio
                         else
                         {
                             MessageBox.Show("Найдены ячейки, в которых не указан или неверно указан тип ПЦР. Проверьте правильность введенных данных.");
-                            break;
+                            return;
                         }
 
                         Sample newSample = new Sample();

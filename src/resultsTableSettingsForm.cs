@@ -35,7 +35,7 @@ namespace NorveVio
 
         /// <summary>
         /// Static, so both collections are shared by every instance of the form for the life of the
-        /// process, and each opening of the form adds its font file to them again.
+        /// process; the first opening of the form adds the font files to them.
         /// </summary>
         private static FontFileCollection normalFont = new FontFileCollection();
         private static FontFileCollection semiboldFont = new FontFileCollection();
@@ -86,8 +86,11 @@ namespace NorveVio
 
             // AddFontFile throws if the file is missing. Families[0] below relies on this call
             // having added a family.
-            normalFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + @"\Resources\SourceSansPro-Regular.ttf");
-            semiboldFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + @"\Resources\SourceSansPro-SemiBold.ttf");
+            if (normalFont.Families.Length == 0)
+            {
+                normalFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + @"\Resources\SourceSansPro-Regular.ttf");
+                semiboldFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + @"\Resources\SourceSansPro-SemiBold.ttf");
+            }
 
             // Set after InitializeComponent so these fonts replace the designer's.
             label1.Font = new System.Drawing.Font(semiboldFont.Families[0], 10);

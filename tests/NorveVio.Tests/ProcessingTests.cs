@@ -143,8 +143,8 @@ namespace NorveVio.Tests
                 App.Well("B05", "S5", "1", 29.1f, 0, 0);
                 App.Well("C01", "P1", "1/2", 27.5f, 0, 22);
                 App.Well("C02", "P1", "1/4", 23.8f, 0, 22);
-                App.Well("D01", "P2", "1/2", 0, 0, 22);
-                App.Well("D02", "P2", "1/2", 27.5f, 0, 22);
+                App.Well("D01", "P2", "1/2", 27.5f, 0, 22);
+                App.Well("D02", "P2", "1/2", 0, 0, 22);
                 App.Well("D03", "P2", "1/4", 26.0f, 0, 22);
                 Program.processPlates();
                 Assert.Equal("Данные пригодны. Контроли пройдены.", Label(form));
@@ -158,7 +158,7 @@ namespace NorveVio.Tests
                 Assert.StartsWith("В образце ДНК присутствуют ингибиторы", rows["S5;1"][5]);
                 Assert.StartsWith("Концентрация ДНК достаточна", rows["P1;1/2"][5]);
                 Assert.StartsWith("Концентрация ДНК оптимальна", rows["P1;1/4"][5]);
-                Assert.Equal("2.5", rows["P2;1/2"][4]);
+                Assert.Equal(new[] { "27.5 | 0.0", "-", "2.5" }, rows["P2;1/2"].GetRange(2, 3));
                 Assert.StartsWith("Концентрация ДНК оптимальна", rows["P2;1/4"][5]);
 
                 App.Well("A03", "ОКО", "", 31.0f, 0, 22);
@@ -171,6 +171,12 @@ namespace NorveVio.Tests
                 App.Well("A03", "ОКО", "", 0, 0, 22);
                 Program.processPlates();
                 Assert.Equal("Прошел по ROX и не прошел по FAM", Rows(form)[0][5]);
+                Assert.Equal("Контроли не пройдены!", Label(form));
+
+                App.Well("A01", "ПКО", "", 25.0f, 0, 0);
+                App.Well("A02", "ПКО", "", 25.0f, 0, 22);
+                Program.processPlates();
+                Assert.Equal("Один из дублей не прошел по ROX (CqROX=0.0) и прошел по FAM", Rows(form)[0][5]);
                 Assert.Equal("Контроли не пройдены!", Label(form));
             }
         }
