@@ -623,7 +623,6 @@ namespace NorveVio
             // 12 wells, 13 in all.
             string[] strArr1 = { "", "01", "02", "03", "04", "05", "06", "07", "08", "09", "10", "11", "12" };
             plateLayoutDataGridView.Rows.Add(strArr1);
-            string newLine = Environment.NewLine;
             
             // rowsNames[0] is empty so that a letter's index equals its grid row: "A" is row 1,
             // "H" row 8. The empty first entry of strArr1 puts the bare letter in column 0,
@@ -960,10 +959,6 @@ namespace NorveVio
             if (results.Count() > 0)
             {
                 resultsDataGridView.Rows.Clear();
-                DataGridViewCellStyle goldStyle = new DataGridViewCellStyle();
-                goldStyle.ForeColor = Color.FromArgb(67, 153, 37); //зелёный
-                DataGridViewCellStyle silverStyle = new DataGridViewCellStyle();
-                silverStyle.ForeColor = Color.FromArgb(148, 50, 135); //розовый
                 int i = 0;
                 foreach (var s in results)
                 {
@@ -1692,8 +1687,7 @@ namespace NorveVio
                         float ctInt;
                         if (float.TryParse(row.Cells[4].Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture.NumberFormat, out ctInt))
                         {
-                            List<string> strs = new List<string>() { row.Cells[0].Value.ToString(), row.Cells[1].Value.ToString(), row.Cells[4].Value.ToString() };
-                            result.Add(strs);
+                            result.Add(new List<string>() { row.Cells[0].Value.ToString(), row.Cells[1].Value.ToString(), row.Cells[4].Value.ToString() });
                         }
                     }
                 }
@@ -2080,7 +2074,6 @@ namespace NorveVio
             {
                 setPlatePath(filePath);
             }
-            return;
         }
 
         private void dropPanel_DragEnter(object sender, DragEventArgs e)

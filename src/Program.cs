@@ -47,25 +47,21 @@ namespace NorveVio
 
             // Unset StringCollection settings load as null. An empty collection is saved so they
             // are not null after start-up.
-            if (global::NorveVio.Properties.Settings.Default.SavedSolutions == null)
+            if (Properties.Settings.Default.SavedSolutions == null)
             {
-                StringCollection temp = new StringCollection();
-                global::NorveVio.Properties.Settings.Default.SavedSolutions = temp;
-                global::NorveVio.Properties.Settings.Default.Save();
+                Properties.Settings.Default.SavedSolutions = new StringCollection();
+                Properties.Settings.Default.Save();
             }
-            if (global::NorveVio.Properties.Settings.Default.PatientsData == null)
+            if (Properties.Settings.Default.PatientsData == null)
             {
-                StringCollection temp = new StringCollection();
-                global::NorveVio.Properties.Settings.Default.PatientsData = temp;
-                global::NorveVio.Properties.Settings.Default.Save();
+                Properties.Settings.Default.PatientsData = new StringCollection();
+                Properties.Settings.Default.Save();
             }
-            if (global::NorveVio.Properties.Settings.Default.PatientsIDs == null)
+            if (Properties.Settings.Default.PatientsIDs == null)
             {
-                StringCollection temp = new StringCollection();
-                global::NorveVio.Properties.Settings.Default.PatientsIDs = temp;
-                global::NorveVio.Properties.Settings.Default.Save();
+                Properties.Settings.Default.PatientsIDs = new StringCollection();
+                Properties.Settings.Default.Save();
             }
-            StringCollection resultsTableSettingsPIK3CAClone = NorveVio.Properties.Settings.Default.resultsTableSettingsPIK3CA;
             StringCollection defaultResultsTableSettingsPIK3CA = new StringCollection { "true", "false", "false", "false", "true", "false",//открытие 1 типа синего окна
                                                                                    "true", "false", "true", "false", "true", "false",//открытие 2 типа синего окна
                                                                                    "true", "false", "false", "false", "false", "true", //открытие 3 типа синего окна
@@ -77,8 +73,8 @@ namespace NorveVio
                                                                                    "false", "true", "false", "true", "false"
                                                                                  };
             // The default table settings are written on every start and replace any stored value.
-            NorveVio.Properties.Settings.Default.resultsTableSettingsPIK3CA = defaultResultsTableSettingsPIK3CA;
-            NorveVio.Properties.Settings.Default.Save();
+            Properties.Settings.Default.resultsTableSettingsPIK3CA = defaultResultsTableSettingsPIK3CA;
+            Properties.Settings.Default.Save();
 
             mainForm = new Form1();
 
@@ -227,14 +223,12 @@ namespace NorveVio
         public static void setPlatePath(string filePath)
         {
             platePath = filePath;
-            CSVReader readerCSV = new CSVReader();
-            plateWells = readerCSV.readFile(platePath);
+            plateWells = myCSVReader.readFile(platePath);
             foreach (string key in plateLayout.Keys)
             {
                 if (plateWells.ContainsKey(key))
                 {
-                    Well temp = plateWells[key];
-                    string[] sampleData = temp.content.Split(',');
+                    string[] sampleData = plateWells[key].content.Split(',');
                     plateLayout[key][0] = sampleData[0];
                     if(sampleData.Length>1)
                         plateLayout[key][1] = sampleData[1];
@@ -491,8 +485,6 @@ namespace NorveVio
 
                 #region анализ образцов
                 Dictionary<string, List<string>> platesResults = new Dictionary<string, List<string>>();
-                string mutationData = "";
-                bool isSampleValid = isOKOValid & isValid;
                 float sampleCqAvg = 0;
                 foreach (string key in analysisDataK.Keys)
                 {
