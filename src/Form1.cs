@@ -436,7 +436,7 @@ namespace NorveVio
                         if (solDenominator != 0)
                         {
                             isFormatValid = true;
-                            result = (float)solNumerator / (float)solDenominator;
+                            result = (float)solNumerator / solDenominator;
                         }
                     }
                 }
@@ -451,7 +451,7 @@ namespace NorveVio
                         if (solDenominator != 0)
                         {
                             isFormatValid = true;
-                            result = (float)solNumerator / (float)solDenominator;
+                            result = (float)solNumerator / solDenominator;
                         }
                     }
                 }
@@ -548,7 +548,7 @@ namespace NorveVio
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // Multiselect is off, so FileNames holds the single chosen path.
-                Program.loadPlatesLayout(openFileDialog.FileNames.FirstOrDefault<string>());
+                Program.loadPlatesLayout(openFileDialog.FileNames.FirstOrDefault());
                 updateCellsData(Program.plateLayout);
             }
         }
@@ -582,7 +582,7 @@ namespace NorveVio
                 {
                     setPlatePath(filePath);
                 }
-                Properties.Settings.Default.CSVLastPath = Path.GetDirectoryName(openFileDialog.FileNames.FirstOrDefault<string>());
+                Properties.Settings.Default.CSVLastPath = Path.GetDirectoryName(openFileDialog.FileNames.FirstOrDefault());
                 Properties.Settings.Default.Save();
 
             }
@@ -777,7 +777,7 @@ namespace NorveVio
 
             resultsDataGridView.CellMouseUp += new DataGridViewCellMouseEventHandler(resultsDGV_MouseUp);
             resultsDataGridView.CellFormatting += new DataGridViewCellFormattingEventHandler(resultsDGV_CellFormatting);
-            resultsDataGridView.Scroll += new ScrollEventHandler(DataGridView1_Scroll);
+            resultsDataGridView.Scroll += new ScrollEventHandler(resultsDGV_Scroll);
 
             var dgvStyle = resultsDataGridView.DefaultCellStyle;
             dgvStyle.BackColor = Color.FromArgb(219, 238, 255);
@@ -1168,7 +1168,7 @@ namespace NorveVio
             
         }
 
-        private void DataGridView1_Scroll(System.Object sender, System.Windows.Forms.ScrollEventArgs e)
+        private void resultsDGV_Scroll(object sender, ScrollEventArgs e)
         {
             // Header bands are placed from the current scroll position, so a scroll must force a
             // full repaint or the bands stay where they were last drawn.
@@ -1753,7 +1753,7 @@ namespace NorveVio
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 resultsDataGridView.Rows.Clear();
-                loadResults(openFileDialog.FileNames.FirstOrDefault<string>());
+                loadResults(openFileDialog.FileNames.FirstOrDefault());
             }
         }
 
@@ -1776,7 +1776,7 @@ namespace NorveVio
             openFileDialog.Multiselect = false;
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                loadResults(openFileDialog.FileNames.FirstOrDefault<string>());
+                loadResults(openFileDialog.FileNames.FirstOrDefault());
             }
 
         }

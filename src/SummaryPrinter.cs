@@ -30,7 +30,7 @@ namespace NorveVio
             graph.DrawString(textValidity, validityFont, XBrushes.Black,
             new XRect(31, 45, page.Width / 2, (int)(boldTableFont.Height * 1.5)), XStringFormats.CenterLeft);
 
-            int firstCellTop = 45 + (int)headerFont.Height*2;
+            int firstCellTop = 45 + headerFont.Height*2;
             // Nine equal columns (sample plus eight markers) between the 31 and 48 point margins;
             // a width of 842 gives (842 - 79) / 9 = 84.
             int cellWidth = (int)((page.Width - 31 - 48) / 9);
