@@ -235,9 +235,9 @@ namespace NorveVio
         {
             optionsListBox.Items.Clear();
             StringCollection solutions = Properties.Settings.Default.SavedSolutions;
-            string[] str = new string[solutions.Count];
-            solutions.CopyTo(str, 0);
-            optionsListBox.Items.AddRange(str);
+            string[] solutionNames = new string[solutions.Count];
+            solutions.CopyTo(solutionNames, 0);
+            optionsListBox.Items.AddRange(solutionNames);
         }
 
         private void processPlatesButton_Click(object sender, EventArgs e)
@@ -291,9 +291,9 @@ namespace NorveVio
 
         private void addSourceFormButton_Click(object sender, EventArgs e)
         {
-            Button TB = (Button)sender;
+            Button button = (Button)sender;
             // The button must sit directly on the dialog, since its Parent is taken as the form.
-            AddSourceForm addSourceForm = TB.Parent as AddSourceForm;
+            AddSourceForm addSourceForm = button.Parent as AddSourceForm;
             addAnotherSource(addSourceForm.sourceNameTB.Text);
             addSourceForm.sourceNameTB.Text = "";
             addSourceForm.sourceNameTB.Focus();
@@ -407,8 +407,8 @@ namespace NorveVio
 
         private void addSolutionFormButton_Click(object sender, EventArgs e)
         {
-            Button TB = (Button)sender;
-            AddSourceForm addSolutionForm = TB.Parent as AddSourceForm;
+            Button button = (Button)sender;
+            AddSourceForm addSolutionForm = button.Parent as AddSourceForm;
             addAnotherSolution(addSolutionForm.sourceNameTB.Text, addSolutionForm);
             addSolutionForm.sourceNameTB.Text = "";
             addSolutionForm.sourceNameTB.Focus();
@@ -613,24 +613,24 @@ namespace NorveVio
 
             // This is the grid's own DefaultCellStyle, not a copy, so these colours apply to every
             // cell.
-            var channelCellStyle = plateLayoutDataGridView.DefaultCellStyle;
-            channelCellStyle.BackColor = Color.FromArgb(219, 238, 255);
-            channelCellStyle.ForeColor = Color.FromArgb(33, 35, 38);
-            channelCellStyle.SelectionForeColor = Color.FromArgb(33, 35, 38);
-            channelCellStyle.SelectionBackColor = Color.FromArgb(255, 244, 191);
+            var cellStyle = plateLayoutDataGridView.DefaultCellStyle;
+            cellStyle.BackColor = Color.FromArgb(219, 238, 255);
+            cellStyle.ForeColor = Color.FromArgb(33, 35, 38);
+            cellStyle.SelectionForeColor = Color.FromArgb(33, 35, 38);
+            cellStyle.SelectionBackColor = Color.FromArgb(255, 244, 191);
 
             // Row 0 is an empty corner cell, then the column numbers 01..12: one label column plus
             // 12 wells, 13 in all.
-            string[] strArr1 = { "", "01", "02", "03", "04", "05", "06", "07", "08", "09", "10", "11", "12" };
-            plateLayoutDataGridView.Rows.Add(strArr1);
+            string[] columnsNames = { "", "01", "02", "03", "04", "05", "06", "07", "08", "09", "10", "11", "12" };
+            plateLayoutDataGridView.Rows.Add(columnsNames);
             
             // rowsNames[0] is empty so that a letter's index equals its grid row: "A" is row 1,
-            // "H" row 8. The empty first entry of strArr1 puts the bare letter in column 0,
+            // "H" row 8. The empty first entry of columnsNames puts the bare letter in column 0,
             // followed by "A01".."A12".
             for (int r = 1; r < rowsNames.Count(); r++) //заполняем таблицу именами лунок
             {
                 List<string> names = new List<string>();
-                foreach (var c in strArr1)
+                foreach (var c in columnsNames)
                 {
                     names.Add(rowsNames[r] + c);
                 }
@@ -639,11 +639,11 @@ namespace NorveVio
 
             // The label row and column get a copy with a darker back colour, so changing it leaves
             // the well cells untouched.
-            var channelCellStyle1 = new DataGridViewCellStyle(channelCellStyle);
-            channelCellStyle1.BackColor = Color.FromArgb(208, 225, 242);
+            var labelCellStyle = new DataGridViewCellStyle(cellStyle);
+            labelCellStyle.BackColor = Color.FromArgb(208, 225, 242);
 
-            plateLayoutDataGridView.Rows[0].DefaultCellStyle = channelCellStyle1;
-            plateLayoutDataGridView.Columns[0].DefaultCellStyle = channelCellStyle1;
+            plateLayoutDataGridView.Rows[0].DefaultCellStyle = labelCellStyle;
+            plateLayoutDataGridView.Columns[0].DefaultCellStyle = labelCellStyle;
             
 
 
@@ -1684,8 +1684,8 @@ namespace NorveVio
                     // [sample, dilution, Ctc-Ctпко] as displayed.
                     if (row.Cells[5].Value.Equals("Необходимо развести ДНК в ОКО, принимая, что двукратное разведение увеличивает Cq на 1 цикл, и повторить анализ."))
                     {
-                        float ctInt;
-                        if (float.TryParse(row.Cells[4].Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture.NumberFormat, out ctInt))
+                        float deltaCq;
+                        if (float.TryParse(row.Cells[4].Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture.NumberFormat, out deltaCq))
                         {
                             result.Add(new List<string>() { row.Cells[0].Value.ToString(), row.Cells[1].Value.ToString(), row.Cells[4].Value.ToString() });
                         }
@@ -1794,10 +1794,10 @@ namespace NorveVio
                 // addResultsButton does not. ind starts at the current row count so it addresses
                 // each new row.
                 int ind = resultsDataGridView.Rows.Count;
-                DataGridViewCellStyle goldStyle = new DataGridViewCellStyle();
-                goldStyle.ForeColor = Color.FromArgb(67, 153, 37); //зелёный
-                DataGridViewCellStyle silverStyle = new DataGridViewCellStyle();
-                silverStyle.ForeColor = Color.FromArgb(148, 50, 135); //розовый
+                DataGridViewCellStyle greenStyle = new DataGridViewCellStyle();
+                greenStyle.ForeColor = Color.FromArgb(67, 153, 37); //зелёный
+                DataGridViewCellStyle pinkStyle = new DataGridViewCellStyle();
+                pinkStyle.ForeColor = Color.FromArgb(148, 50, 135); //розовый
 
                 // The first line is the validity text and replaces the label. Every row from this
                 // file is coloured against it, while rows kept from an earlier file keep their old
@@ -1817,13 +1817,13 @@ namespace NorveVio
                             resultsDataGridView.Rows[ind].DefaultCellStyle.BackColor = Color.FromArgb(255, 244, 191);
                         if (strArr[0] == "ПКО" || strArr[0] == "ОКО")
                         {
-                            if (strArr[5].Contains("не ") || strArr[5].Contains("Не ")) resultsDataGridView.Rows[ind].Cells[5].Style = silverStyle;
-                            else resultsDataGridView.Rows[ind].Cells[5].Style = goldStyle;
+                            if (strArr[5].Contains("не ") || strArr[5].Contains("Не ")) resultsDataGridView.Rows[ind].Cells[5].Style = pinkStyle;
+                            else resultsDataGridView.Rows[ind].Cells[5].Style = greenStyle;
                         }
                         else
                         {
-                            if (strArr[5].Contains("оптимальна")) resultsDataGridView.Rows[ind].Cells[5].Style = goldStyle;
-                            else if (strArr[5].Contains("не достаточна")) resultsDataGridView.Rows[ind].Cells[5].Style = silverStyle;
+                            if (strArr[5].Contains("оптимальна")) resultsDataGridView.Rows[ind].Cells[5].Style = greenStyle;
+                            else if (strArr[5].Contains("не достаточна")) resultsDataGridView.Rows[ind].Cells[5].Style = pinkStyle;
                         }
 
                     }

@@ -598,9 +598,9 @@ namespace NorveVio
                         row.Add("Не указано разведение;-;-;-;-");
                     results.Add(string.Join(";", row));
                 }
-                // The best dilution's row is found by its exact joined text. The copy at 488 is
-                // taken after the last column is added, so it matches the text added at 512. Its
-                // "достаточна" becomes "оптимальна".
+                // The best dilution's row is found by its exact joined text. The copy in
+                // platesResults is taken after the last column is added, so it matches the text
+                // added to results. Its "достаточна" becomes "оптимальна".
                 foreach (List<string> values in platesResults.Values) 
                 {
                     string valueToString = string.Join(";", values);
@@ -930,60 +930,59 @@ namespace NorveVio
                 row.Clear();                
                 foreach (string key in analysisData.Keys)
                 {
-                    // FAMresult holds the verdict for replicate 0 and HEXresult the verdict for
-                    // replicate 1. Each has the form "verdict;hint".
-                    string FAMresult = "";
-                    string HEXresult = "";
+                    // The concentration verdict of each replicate, in the form "verdict;hint".
+                    string firstReplicateResult = "";
+                    string secondReplicateResult = "";
                     string sampleResult = dataInResults(analysisData[key]) + ";";
                     // The part after the first ';' is the mixture name. Sample names therefore
                     // must not contain ';'.
-                    string cnt = key.Substring(key.IndexOf(";") + 1, key.Length - key.IndexOf(";") - 1);
+                    string mixture = key.Substring(key.IndexOf(";") + 1, key.Length - key.IndexOf(";") - 1);
                     TOvalidation.Add(key, new bool[2]);
                     TOvalidation[key][0] = false;
                     // Concentration is judged from each replicate's ROX against the plate ПКО ROX
                     // for the mixture, ±4 cycles inclusive. With plate ROX 24.0: 19.9 needs
                     // dilution, 28.1 is insufficient, and 28.0 is sufficient. The ContainsKey
                     // guard turns an unknown mixture into "no result" here.
-                    if ((analysisData[key][0].rox != 0) && (plateQC.ContainsKey(cnt)) && (plateQC[cnt].rox != 0))
+                    if ((analysisData[key][0].rox != 0) && (plateQC.ContainsKey(mixture)) && (plateQC[mixture].rox != 0))
                     {
-                        if (analysisData[key][0].rox < plateQC[cnt].rox - 4)
-                            FAMresult = "Необходимо развести ДНК;Повторите анализ, принимая, что двукратное разведение увеличивает Cq на 1 цикл";
-                        else if (analysisData[key][0].rox > plateQC[cnt].rox + 4)
-                            FAMresult = "Концентрация ДНК не достаточна;Необходимо провести повторный анализ, начиная с этапа выделения ДНК из срезов FFPE опухолевой ткани";
+                        if (analysisData[key][0].rox < plateQC[mixture].rox - 4)
+                            firstReplicateResult = "Необходимо развести ДНК;Повторите анализ, принимая, что двукратное разведение увеличивает Cq на 1 цикл";
+                        else if (analysisData[key][0].rox > plateQC[mixture].rox + 4)
+                            firstReplicateResult = "Концентрация ДНК не достаточна;Необходимо провести повторный анализ, начиная с этапа выделения ДНК из срезов FFPE опухолевой ткани";
                         else
                         {
-                            FAMresult = "Концентрация ДНК достаточна;";
+                            firstReplicateResult = "Концентрация ДНК достаточна;";
                             TOvalidation[key][0] = true;
                         }
                     }
                     else
-                        FAMresult = "Нет результата;Cq или CqПКО не определено";
+                        firstReplicateResult = "Нет результата;Cq или CqПКО не определено";
 
                     if (analysisData[key].Count() > 1)
                     {
                         TOvalidation[key][1] = false;
-                        if ((analysisData[key][1].rox != 0) && (plateQC.ContainsKey(cnt)) && (plateQC[cnt].rox != 0))
+                        if ((analysisData[key][1].rox != 0) && (plateQC.ContainsKey(mixture)) && (plateQC[mixture].rox != 0))
                         {
-                            if (analysisData[key][1].rox < plateQC[cnt].rox - 4)
-                                HEXresult = "Необходимо развести ДНК;Повторите анализ, принимая, что двукратное разведение увеличивает Cq на 1 цикл";
-                            else if (analysisData[key][1].rox > plateQC[cnt].rox + 4)
-                                HEXresult = "Концентрация ДНК не достаточна;Необходимо провести повторный анализ, начиная с этапа выделения ДНК из срезов FFPE опухолевой ткани";
+                            if (analysisData[key][1].rox < plateQC[mixture].rox - 4)
+                                secondReplicateResult = "Необходимо развести ДНК;Повторите анализ, принимая, что двукратное разведение увеличивает Cq на 1 цикл";
+                            else if (analysisData[key][1].rox > plateQC[mixture].rox + 4)
+                                secondReplicateResult = "Концентрация ДНК не достаточна;Необходимо провести повторный анализ, начиная с этапа выделения ДНК из срезов FFPE опухолевой ткани";
                             else
                             {
-                                HEXresult = "Концентрация ДНК достаточна;";
+                                secondReplicateResult = "Концентрация ДНК достаточна;";
                                 TOvalidation[key][1] = true;
                             }
                         }
                         else
-                            HEXresult = "Нет результата;Cq или CqПКО не определено";
+                            secondReplicateResult = "Нет результата;Cq или CqПКО не определено";
                     }
 
                     // Agreeing or single replicates give one "verdict;hint". Differing ones give
                     // "v0|v1;hint0|hint1", which keeps the field count.
-                    if ((HEXresult == "") | (HEXresult == FAMresult))
-                        sampleResult += FAMresult;
+                    if ((secondReplicateResult == "") | (secondReplicateResult == firstReplicateResult))
+                        sampleResult += firstReplicateResult;
                     else
-                        sampleResult += FAMresult.Substring(0, FAMresult.IndexOf(";")) + "|" + HEXresult.Substring(0, HEXresult.IndexOf(";")) + ";" + FAMresult.Substring(FAMresult.IndexOf(";") + 1) + "|" + HEXresult.Substring(HEXresult.IndexOf(";") + 1);
+                        sampleResult += firstReplicateResult.Substring(0, firstReplicateResult.IndexOf(";")) + "|" + secondReplicateResult.Substring(0, secondReplicateResult.IndexOf(";")) + ";" + firstReplicateResult.Substring(firstReplicateResult.IndexOf(";") + 1) + "|" + secondReplicateResult.Substring(secondReplicateResult.IndexOf(";") + 1);
 
                     // The trailing ';' separates the concentration columns from the mutation
                     // columns appended below.
@@ -998,7 +997,7 @@ namespace NorveVio
                 foreach (string SampleName in analysisData.Keys)
                 {
                     mutations.Clear();
-                    string samplePositionInResults = SampleName.Substring(SampleName.IndexOf(";") + 1, SampleName.Length - SampleName.IndexOf(";") - 1);
+                    string mixture = SampleName.Substring(SampleName.IndexOf(";") + 1, SampleName.Length - SampleName.IndexOf(";") - 1);
                     // FAM verdicts carry two separators, "verdict;note;". HEX verdicts carry one,
                     // because HEX is the last group of the cell.
                     string pastResultFam = "";//Переменная, которая будет хранить положительный результат мутации по FAM, если контроли в порядке, а результат по мутации в отдельности - нет
@@ -1016,7 +1015,7 @@ namespace NorveVio
                         else
                         {
                             mutations[0].fam = analysisData[SampleName][0].fam - analysisData[SampleName][0].rox;
-                            if (mutations[0].fam <= TO[samplePositionInResults].fam)                            
+                            if (mutations[0].fam <= TO[mixture].fam)                            
                                 pastResultFam = "Положительный;;";
                             else
                                 pastResultFam = "Отрицательный;Не содержит мутацию или концентрация мутантного аллеля менее предела обнаружения;";
@@ -1029,7 +1028,7 @@ namespace NorveVio
                         else
                         {
                             mutations[0].hex = analysisData[SampleName][0].hex - analysisData[SampleName][0].rox;
-                            if (mutations[0].hex <= TO[samplePositionInResults].hex)                            
+                            if (mutations[0].hex <= TO[mixture].hex)                            
                                 pastResultHex = "Положительный;";
                             else
                                 pastResultHex = "Отрицательный;Не содержит мутацию или концентрация мутантного аллеля менее предела обнаружения";
@@ -1061,7 +1060,7 @@ namespace NorveVio
                         else
                         {
                             mutData.fam = analysisData[SampleName][1].fam - analysisData[SampleName][1].rox;
-                            if (mutData.fam <= TO[samplePositionInResults].fam)
+                            if (mutData.fam <= TO[mixture].fam)
                             {
                                 if (pastResultFam != "" && pastResultFam.Contains("Отрицательный"))
                                     pastResultFam = "Сомнительный;;";
@@ -1087,7 +1086,7 @@ namespace NorveVio
                         else
                         {
                             mutData.hex = analysisData[SampleName][1].hex - analysisData[SampleName][1].rox;
-                            if (mutData.hex <= TO[samplePositionInResults].hex)
+                            if (mutData.hex <= TO[mixture].hex)
                             {
                                 if (pastResultHex != "" && pastResultHex.Contains("Отрицательный"))
                                     pastResultHex = "Сомнительный;";
@@ -1133,27 +1132,27 @@ namespace NorveVio
                     {
                         if (pastResultFam == "" & pastResultHex == "")
                         {
-                            samples[SampleName] += "-;" + TO[samplePositionInResults].fam + ";Нет результата;В контрольной ПЦР непригодная концентрация ДНК;-;" + TO[samplePositionInResults].hex + ";Нет результата;В контрольной ПЦР непригодная концентрация ДНК";
+                            samples[SampleName] += "-;" + TO[mixture].fam + ";Нет результата;В контрольной ПЦР непригодная концентрация ДНК;-;" + TO[mixture].hex + ";Нет результата;В контрольной ПЦР непригодная концентрация ДНК";
                         }
                         else if (pastResultFam != "" & pastResultHex == "")
                         {
-                            samples[SampleName] += "-;" + TO[samplePositionInResults].fam + ";" + pastResultFam + "-;" + TO[samplePositionInResults].hex + ";Нет результата;В контрольной ПЦР непригодная концентрация ДНК";
+                            samples[SampleName] += "-;" + TO[mixture].fam + ";" + pastResultFam + "-;" + TO[mixture].hex + ";Нет результата;В контрольной ПЦР непригодная концентрация ДНК";
                         }
                         else if (pastResultFam == "" & pastResultHex != "")
                         {
-                            samples[SampleName] += "-;" + TO[samplePositionInResults].fam + ";Нет результата;В контрольной ПЦР непригодная концентрация ДНК;-;" + TO[samplePositionInResults].hex + ";" + pastResultHex;
+                            samples[SampleName] += "-;" + TO[mixture].fam + ";Нет результата;В контрольной ПЦР непригодная концентрация ДНК;-;" + TO[mixture].hex + ";" + pastResultHex;
                         }
                         else
                         {
-                            samples[SampleName] += "-;" + TO[samplePositionInResults].fam + ";" + pastResultFam + "-;" + TO[samplePositionInResults].hex + ";" + pastResultHex;
+                            samples[SampleName] += "-;" + TO[mixture].fam + ";" + pastResultFam + "-;" + TO[mixture].hex + ";" + pastResultHex;
                         }
                     }
                     else if (mutations.Count() == 1)
                     {
                         samples[SampleName] += mutations[0].fam == null ? "-;" : String.Format("{0:0.0}", mutations[0].fam) + ";";
-                        samples[SampleName] += TO[samplePositionInResults].fam + ";" + pastResultFam;
+                        samples[SampleName] += TO[mixture].fam + ";" + pastResultFam;
                         samples[SampleName] += mutations[0].hex == null ? "-;" : String.Format("{0:0.0}", mutations[0].hex) + ";";
-                        samples[SampleName] += TO[samplePositionInResults].hex + ";" + pastResultHex;
+                        samples[SampleName] += TO[mixture].hex + ";" + pastResultHex;
                     }
                     else
                     {
@@ -1167,7 +1166,7 @@ namespace NorveVio
                             samples[SampleName] += String.Format("{0:0.0}", mutations[1].fam) + ";";
                         else
                             samples[SampleName] += String.Format("{0:0.0}", mutations[0].fam) + " | " + String.Format("{0:0.0}", mutations[1].fam) + ";";
-                        samples[SampleName] += TO[samplePositionInResults].fam + ";" + pastResultFam;
+                        samples[SampleName] += TO[mixture].fam + ";" + pastResultFam;
                         if (mutations[0].hex == null && mutations[1].hex == null)
                             samples[SampleName] += "-;";
                         else if (mutations[0].hex != null && mutations[1].hex == null)
@@ -1176,7 +1175,7 @@ namespace NorveVio
                             samples[SampleName] += String.Format("{0:0.0}", mutations[1].hex) + ";";
                         else
                             samples[SampleName] += String.Format("{0:0.0}", mutations[0].hex) + " | " + String.Format("{0:0.0}", mutations[1].hex) + ";";
-                        samples[SampleName] += TO[samplePositionInResults].hex + ";" + pastResultHex;
+                        samples[SampleName] += TO[mixture].hex + ";" + pastResultHex;
                     }
                 }
 
@@ -1186,7 +1185,7 @@ namespace NorveVio
                 {
                     row.Clear();
                     row.Add(name);
-                    for (byte mixtureID = 0; mixtureID < 4; mixtureID++)
+                    for (byte mixtureID = 0; mixtureID < mixtures.Count(); mixtureID++)
                     {
                         if (samples.ContainsKey(name + ";" + mixtures[mixtureID]))
                         {
